@@ -1,0 +1,16 @@
+using System.Windows;
+using TorvaDex.Common;
+using TorvaDex.CommonControls.Managers;
+using TorvaDex.CommonControls.ViewModels.ItemsSelection;
+
+namespace TorvaDex.CommonControls.UI.ItemsSelection
+{
+	public partial class ListViewItemSelectionView
+	{
+		public ListViewItemSelectionView()
+		{
+			// Builds the ListView and its double-click trigger from the XAML.
+			InitializeComponent();
+		}
+	}
+}

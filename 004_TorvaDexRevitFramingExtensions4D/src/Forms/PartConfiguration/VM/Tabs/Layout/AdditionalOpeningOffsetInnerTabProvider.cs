@@ -1,0 +1,26 @@
+namespace TorvaDex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout
+{
+  using Classes.Utils;
+  using Configurations;
+
+  /// <summary>
+  /// Opening offset tab for inner sheathing. Inner layout tabs all use the
+  /// Sheathing_LayoutTree_Tab1 pictures.
+  /// </summary>
+  public class AdditionalOpeningOffsetInnerTabProvider : MouseMoveChangeImageTabBase
+  {
+    public AdditionalOpeningOffsetInnerTabProvider() : base()
+    {
+      TAG = "AdditionalOpeningOffsetTab";
+      // The fallback is empty, so the caption is blank when the key has no translation.
+      DisplayName = FramingLocalizationUtils.GetString("globalCaptionInnerSheating", "");
+      BaseImagePath = "pack://application:,,,/TorvaDex.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\SheathingLayout\\";
+      BaseImageName = "Sheathing_LayoutTree_Tab1";
+      SetDefaultImages();
+    }
+
+    public void RefreshTabImages(SheathingConfigurationVM settings)
+    {
+    }
+  }
+}

@@ -1,0 +1,22 @@
+using TorvaDex.Common.Interop;
+
+namespace TorvaDex.Revit.ExcelReader.Utils
+{
+    internal class Argument<T>: IArgument<T>
+    {
+        private T _value;
+
+        public Argument(T value)
+        {
+            _value = value;
+        }
+
+        /// <summary>
+        /// Explicit implementation: Value is readable only through an IArgument&lt;T&gt; reference.
+        /// </summary>
+        T IArgument<T>.Value
+        {
+            get { return _value; }
+        }
+    }
+}

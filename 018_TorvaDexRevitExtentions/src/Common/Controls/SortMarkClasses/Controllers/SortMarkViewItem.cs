@@ -1,0 +1,26 @@
+using System;
+
+namespace TorvaDex.Revit.Extentions.Common.Controls.SortMarkClasses.Controllers
+{
+    /// <summary>
+    /// Every value is a settable string; nothing here checks or orders them.
+    /// </summary>
+    public class SortMarkViewItem
+    {
+        public string CurrentMark { get; set; }
+        public string NewMark { get; set; }
+        public string SortMarkId { get; set; }
+        public string LastSortMarkId { get; set; }
+        public string CalculatedSortMarkId { get; set; }
+        public string LastCalculatedSortMarkId { get; set; }
+
+        public override string ToString()
+        {
+            // Concatenation turns null properties into empty text, so unset values never throw
+            // here.
+            return "CurrentMark : " + CurrentMark + ", New Mark : " + NewMark
+                + ", Sort Mark Id : " + SortMarkId + ", Last Sort Mark Id : " + LastSortMarkId
+                + ", Calculated Index : " + CalculatedSortMarkId + ", Last Calculated Index : " + LastCalculatedSortMarkId;
+        }
+    }
+}
