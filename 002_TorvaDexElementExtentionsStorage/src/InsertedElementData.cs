@@ -1,20 +1,5 @@
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Electrical;
-using Autodesk.Revit.DB.Mechanical;
-using Autodesk.Revit.DB.Plumbing;
-using TorvaDex.ModelElementsUtilities;
 using System.Collections.Generic;
-using TorvaDex.Geometry.BasicTypes;
-using TorvaDex.Geometry.Extentions;
-using TorvaDex.Revit.Geometry.Extentions;
-using TorvaDex.Revit.Unit;
-using System.Windows.Media.Media3D;
-using TorvaDex.GlobalConstants;
-using TorvaDex.Utilities.ElementUtils;
-using TorvaDex.Utilities.GeneralUtilities;
-using TorvaDex.Utilities.MepUtils;
-using System.Windows.Documents;
-using Ac.Mui.Resources.Local;
 namespace TorvaDex.ElementExtentions.StorageClasses
 {
     public class InsertedElementData

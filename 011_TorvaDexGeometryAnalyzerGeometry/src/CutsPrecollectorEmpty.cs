@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using TorvaDex.ElementExtentions;
 using TorvaDex.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces;
 using TorvaDex.GeometryAnalyzer.Models;
-using TorvaDex.Repository;
-using TorvaDex.Repository.FilterBuilder;
 
 namespace TorvaDex.GeometryAnalyzer.GeometryParsers.CutParsing.Cuts
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.UI;
 using System.Windows;
 using System.Windows.Forms;
