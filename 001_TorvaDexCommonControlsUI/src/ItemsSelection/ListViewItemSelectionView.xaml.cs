@@ -1,7 +1,5 @@
 using System.Windows;
 using TorvaDex.Common;
-using TorvaDex.CommonControls.Managers;
-using TorvaDex.CommonControls.ViewModels.ItemsSelection;
 
 namespace TorvaDex.CommonControls.UI.ItemsSelection
 {

@@ -1,0 +1,9 @@
+namespace TorvaDex.Wpf.Styles
+{
+    /// <summary>
+    /// Created once at start-up so that this library is loaded before the first screen needs it.
+    /// </summary>
+    public class WpfStylesPreload
+    {
+    }
+}
