@@ -5,6 +5,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using Autodesk.Revit.DB.ExtensibleStorage;
 
 namespace Autodesk.Revit.DB
 {
@@ -63,6 +64,15 @@ namespace Autodesk.Revit.DB
         public string UniqueId { get; }
 
         public virtual string Name { get; set; } = "";
+
+        private readonly Dictionary<Guid, Entity> _entities = new Dictionary<Guid, Entity>();
+
+        /// <summary>
+        /// The element's entity of the schema, or an invalid entity when it has none.
+        /// </summary>
+        public Entity GetEntity(Schema schema) => _entities.TryGetValue(schema.GUID, out var entity) ? entity : new Entity();
+
+        public void SetEntity(Entity entity) => _entities[entity.Schema.GUID] = entity;
     }
 
     public class FilteredElementCollector : IEnumerable<Element>

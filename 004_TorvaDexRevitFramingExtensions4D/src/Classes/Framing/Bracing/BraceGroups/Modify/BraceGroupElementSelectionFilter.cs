@@ -1,9 +1,7 @@
-using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.UI.Selection;
 using TorvaDex.Revit.FramingExtensions4D.Classes.DataClasses;
-using TorvaDex.Revit.FramingExtensions4D.Classes.Selection;
 using TorvaDex.Revit.FramingExtensions4D.Classes.Services.Search;
 
 namespace TorvaDex.Revit.FramingExtensions4D.Classes.Framing.Bracing.BraceGroups.Modify
