@@ -1,5 +1,7 @@
 using Autodesk.Revit.DB;
 using System.Collections.Generic;
+using System.Windows.Media.Media3D;
+using System.Windows.Documents;
 namespace TorvaDex.ElementExtentions.StorageClasses
 {
     public class InsertedElementData
