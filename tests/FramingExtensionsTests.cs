@@ -142,6 +142,10 @@ namespace TorvaDex.Tests
 
             Assert.True(new ViewConfigItem().SetViewName(view, "Wall W1", "A-"));
             Assert.Equal("A-Wall W1", view.Name);
+
+            var numbered = new View(doc, "Level 2");
+            Assert.True(new ViewConfigItem().SetViewName(numbered, "101", "", true));
+            Assert.Equal("101", numbered.Name);
         }
 
         [Fact]
