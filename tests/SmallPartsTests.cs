@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Autodesk.Revit.DB;
 using TorvaDex.BimCore.Services.ElementProviders;
 using TorvaDex.Common.Interop;
@@ -60,6 +61,9 @@ namespace TorvaDex.Tests
             Assert.True(comparer.Equals(line, same));
             Assert.Equal(comparer.GetHashCode(line), comparer.GetHashCode(same));
             Assert.False(comparer.Equals(line, Line.CreateBound(new XYZ(2, 0, 0), new XYZ(0, 0, 0))));
+
+            var moved = Line.CreateBound(new XYZ(1e-12, 0, 0), new XYZ(2, 1e-12, 0));
+            Assert.Single(new[] { line, moved }.Distinct(comparer));
         }
     }
 }

@@ -38,7 +38,8 @@ namespace Autodesk.Revit.DB
 
         public bool IsAlmostEqualTo(XYZ other) => (this - other).GetLength() < 1e-9;
 
-        public override string ToString() => "(" + X + ", " + Y + ", " + Z + ")";
+        // Revit prints each coordinate rounded to nine decimals.
+        public override string ToString() => "(" + X.ToString("F9") + ", " + Y.ToString("F9") + ", " + Z.ToString("F9") + ")";
     }
 
     public abstract class Curve
