@@ -174,6 +174,11 @@ namespace TorvaDex.Tests
 
             Assert.Equal("Plan 1", view.Name);
             Assert.DoesNotContain(AssemblyErrorLoger.ReportItems, i => i.Element == view);
+
+            new View(doc, "101");
+            var numbered = new View(doc, "Level 2");
+            Assert.False(new ViewConfigItem().SetViewName(numbered, "101", "", true));
+            Assert.Contains(AssemblyErrorLoger.ReportItems, i => i.Element == numbered);
         }
 
         [Fact]
