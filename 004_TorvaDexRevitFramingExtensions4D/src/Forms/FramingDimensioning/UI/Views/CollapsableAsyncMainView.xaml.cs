@@ -109,9 +109,11 @@ public partial class CollapsableAsyncMainView : Window
 
     public void SetStartAsCollapsed()
     {
-        // Setting the flag lets the first size change reapply the collapse after the width is
-        // captured.
-        _startCollapsed = true;
+        // Before the expanded width is captured only the flag is set, so the first size change
+        // records that width and then collapses.
+        _startCollapsed = _widthOnStart == 0;
+        if (_startCollapsed)
+            return;
 
         var buttonCollapse = GetTemplateChild("btnCollapse");
 
@@ -151,6 +153,7 @@ public partial class CollapsableAsyncMainView : Window
 
         // The collapsed strip is too narrow for the caption, so the title is cleared and restored
         // on expand.
+        _title ??= Title;
         Title = "";
     }
 
