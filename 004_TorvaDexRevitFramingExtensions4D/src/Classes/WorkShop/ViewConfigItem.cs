@@ -69,7 +69,10 @@ namespace TorvaDex.Revit.FramingExtensions4D.Classes.WorkShop
             }
             catch
             {
-                
+                if (addErrorsToLog == true)
+                    AssemblyErrorLoger.Log(ReportItemType.FailedTask, view, string.Format(SmartAssembliesML.GetString(SmartAssemblies.warnSettingAssemblyViewNameFailed), viewNamePrefix + name));
+
+                return false;
             }
             return true;
         }
