@@ -44,7 +44,7 @@ namespace TorvaDex.Revit.FramingExtensions4D.Forms
                     // images in the TabSide folder.
                     if (ty == DimensionableItemType.HeightChange)
                     {
-                        itemName += "HE";
+                        itemName += "HC";
                     }
                     if (ty == DimensionableItemType.OsovkaOpening)
                     {

@@ -55,7 +55,7 @@ namespace TorvaDex.Revit.FramingExtensions4D.Forms
             }
             //Global section settings
             _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
-            _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
+            _sas.VisibilityMainElement.PropertyChanged += SettingsChangeed;
 
             _sas.MainElementSplitOnEquality.PropertyChanged += SettingsChangeed;
 

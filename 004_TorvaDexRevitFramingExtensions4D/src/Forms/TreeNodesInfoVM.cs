@@ -234,7 +234,7 @@ namespace TorvaDex.Revit.FramingExtensions4D.Forms
             new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionWindowFraming", ""),
                 "pack://application:,,,/TorvaDex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png",
                 "WindowFraming",
-                "pack://application:,,,/TorvaDex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png");
+                "OpeningFrame");
 
         private TreeNodeInfoVM _doorFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionDoorFraming", ""),
             "pack://application:,,,/TorvaDex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Door_Framing.png",
