@@ -40,11 +40,11 @@ namespace TorvaDex.CommonControls.UI.Commands
         }
 
         /// <summary>
-        /// Only the Uid's hash counts; Name and Priority are ignored. A null other gives false.
+        /// Only the Uid counts; Name and Priority are ignored. A null other gives false.
         /// </summary>
         public bool Equals(MenuItemIdentification other)
         {
-            return this.GetHashCode() == (other?.GetHashCode());
+            return other != null && this.Uid == other.Uid;
         }
 
         public override int GetHashCode()
@@ -55,7 +55,7 @@ namespace TorvaDex.CommonControls.UI.Commands
 
         public int GetHashCode(MenuItemIdentification obj)
         {
-            return this.Uid.GetHashCode();
+            return obj.GetHashCode();
         }
 
         #endregion
