@@ -2,7 +2,7 @@ namespace TorvaDex.Revit.SmartTags.Views
 {
     using System.Windows.Controls;
 
-    /// <summary>Interaction logic for TaggingDetailsView.xaml</summary>
+    /// <summary>Interaction logic for TaggingRuleDetailsView.xaml</summary>
     public partial class TaggingRuleDetailsView : UserControl
     {
         #region Constructors and Destructors
@@ -10,8 +10,8 @@ namespace TorvaDex.Revit.SmartTags.Views
         /// <summary>Initializes a new instance of the <see cref="TaggingRuleDetailsView" /> class.</summary>
         public TaggingRuleDetailsView()
         {
-            // Loads TaggingDetailsView.xaml, which names this class in x:Class; the file name need
-            // not match.
+            // Loads TaggingRuleDetailsView.xaml; controls declared there exist only after this
+            // call.
             this.InitializeComponent();
         }
 

@@ -7,7 +7,7 @@ namespace TorvaDex.Revit.FramingDimensioning.UI.Views
     {
         public MeasureDetailsSectionView()
         {
-            // Loads the markup whose x:Class names this type; the file name plays no part.
+            // Loads MeasureDetailsSectionView.xaml; named elements are null until it runs.
             InitializeComponent();
         }
     }
