@@ -106,7 +106,7 @@ namespace TorvaDex.Tests
             Assert.True(new LeftRightManager(0, 1).IsTopOrBottomSegmentSingleOne());
             Assert.False(new LeftRightManager(1, 1).IsTopOrBottomSegmentSingleOne());
             Assert.False(new LeftRightManager(2, 0).IsTopOrBottomSegmentSingleOne());
-            Assert.True(((IOpeningCurveValidator)new EmptyValidator()).IsCurveValidForFrame(null));
+            Assert.True(new EmptyValidator().IsCurveValidForFrame(null));
         }
 
         [Fact]

@@ -29,9 +29,8 @@ namespace TorvaDex.Revit.Extentions.Common.Controls.RoomData.HellperClasses
                         // resultMaterial: with layers A, B, C where C has no material, B wins.
                         while (enumerator.MoveNext())
                         {
-                            var layer = enumerator.Current as CompoundStructureLayer;
+                            var layer = enumerator.Current;
 
-                            ElementIdWrapper.Create(id);
                             var element = oWall.Document.GetElement(layer.MaterialId.IntOrLong());
                             if (element is Autodesk.Revit.DB.Material)
                             {
@@ -74,9 +73,8 @@ namespace TorvaDex.Revit.Extentions.Common.Controls.RoomData.HellperClasses
                         var enumerator = layers.GetEnumerator();
                         while (enumerator.MoveNext())
                         {
-                            var layer = enumerator.Current as CompoundStructureLayer;
+                            var layer = enumerator.Current;
 
-                            ElementIdWrapper.Create(id);
                             var element = oWall.Document.GetElement(layer.MaterialId.IntOrLong());
                             if (element is Autodesk.Revit.DB.Material)
                             {
