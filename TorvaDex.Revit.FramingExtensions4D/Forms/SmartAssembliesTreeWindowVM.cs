@@ -85,10 +85,10 @@ namespace TorvaDex.Revit.FramingExtensions4D.Forms
 
             CommonDimensioningInViewTabProvider commonTab = new CommonDimensioningInViewTabProvider();
             DimensioningRulesTabProvider dimRulesTab = new DimensioningRulesTabProvider();
-            NonStandartCutsTabProvider nonStadrdTab = new NonStandartCutsTabProvider();
+            NonStandartCutsTabProvider nonStandardTab = new NonStandartCutsTabProvider();
             StandartCutsTabProvider stdTab = new StandartCutsTabProvider();
             OpeningsTabProvider openingsTab = new OpeningsTabProvider();
-            MeSlitOnEqualityTabProvider slitOneEqual = new MeSlitOnEqualityTabProvider();
+            MeSlitOnEqualityTabProvider splitOnEqualityTab = new MeSlitOnEqualityTabProvider();
 
             SmartDimensioningTabProvider smTab = new SmartDimensioningTabProvider();
 
@@ -96,7 +96,7 @@ namespace TorvaDex.Revit.FramingExtensions4D.Forms
 
             string displayName = "Main Element Geometry";
 
-            ObservableCollectionEx<ITreeViewTabProvider> tabsProvider = new ObservableCollectionEx<ITreeViewTabProvider>() { commonTab, dimRulesTab, nonStadrdTab, stdTab, openingsTab, slitOneEqual };
+            ObservableCollectionEx<ITreeViewTabProvider> tabsProvider = new ObservableCollectionEx<ITreeViewTabProvider>() { commonTab, dimRulesTab, nonStandardTab, stdTab, openingsTab, splitOnEqualityTab };
 
             TreeViewNodeProvider mainElementNode = new TreeViewNodeProvider(displayName, tabsProvider, "MainElementGeometry");
             mainElementNode.ImageResourceName = "pack://application:,,,/TorvaDex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\MainGeometry.png";

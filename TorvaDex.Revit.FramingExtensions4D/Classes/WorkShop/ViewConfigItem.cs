@@ -23,7 +23,7 @@ namespace TorvaDex.Revit.FramingExtensions4D.Classes.WorkShop
                         // Trailing digits are removed so the variants renumber the base name
                         // instead of extending the old number. For example, "Section 3" becomes
                         // "Section ", and the variants are "Section 1", "Section 2", and so on.
-                        string endMarker = viewName; while(endMarker.Length > 0 && char.IsDigit(endMarker[endMarker.Length - 1])) { endMarker = endMarker.Substring(0, endMarker.Length - 1); } //strip the trailing number
+                        string baseName = viewName; while(baseName.Length > 0 && char.IsDigit(baseName[baseName.Length - 1])) { baseName = baseName.Substring(0, baseName.Length - 1); } //strip the trailing number
 
                         // The first pass tries the passed name, and later passes try numbered
                         // variants, for fifty attempts at most.
@@ -38,10 +38,10 @@ namespace TorvaDex.Revit.FramingExtensions4D.Classes.WorkShop
                                 {
                                     // This keeps exactly one space between the base name and the
                                     // counter, so "Plan" gives "Plan 1".
-                                    if (endMarker[endMarker.Length - 1] != ' ')
-                                        endMarker = endMarker + " ";
+                                    if (baseName[baseName.Length - 1] != ' ')
+                                        baseName = baseName + " ";
 
-                                    viewName = endMarker + i;
+                                    viewName = baseName + i;
                                 }
                             }
                             catch
